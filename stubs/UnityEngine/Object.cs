@@ -81,8 +81,8 @@ namespace UnityEngine {
 			Host.Wake (this);
 		}
 
-		public T AddComponent<T> () where T : Component, new() {
-			return (T)Add (new T ());
+		public T AddComponent<T> () where T : Component {
+			return (T)Add (Activator.CreateInstance<T> ());
 		}
 
 		internal Component Add (Component c) {
