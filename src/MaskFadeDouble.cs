@@ -15,6 +15,7 @@ public class MaskFadeDouble : MonoBehaviour {
     private int count1 = 0;
 
     private float unitOpacity;
+    private float unitOpacity1;
     public Spa_Control control;
     public int intMuiten = 0;
     public int intMouse = 0;
@@ -48,7 +49,7 @@ public class MaskFadeDouble : MonoBehaviour {
         if (count1 == 0) {
             maskObj1.collider2D.enabled = true;
             Spa_Control.MaskOpacity (maskObj1, fromToFade.x, 0f);
-            unitOpacity = - (fromToFade.x - fromToFade.y) / countCollision1;
+            unitOpacity1 = - (fromToFade.x - fromToFade.y) / countCollision1;
             
         }
         if (count1 == countCollision1) {
@@ -75,7 +76,7 @@ public class MaskFadeDouble : MonoBehaviour {
         if (other.gameObject.name == maskObj1.name) {
             count1++;
 
-            Spa_Control.MaskOpacity (maskObj1,fromToFade.x + count1 * unitOpacity, 1f);
+            Spa_Control.MaskOpacity (maskObj1,fromToFade.x + count1 * unitOpacity1, 1f);
         }
     }
 }

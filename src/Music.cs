@@ -22,7 +22,7 @@ public	GameObject music;
 	void Awake(){
 		GameObject 	nhac=GameObject.FindGameObjectWithTag("Music");
 		if(!nhac){
-	     Instantiate(music,transform.position, Quaternion.identity);
+	     nhac=(GameObject)Instantiate(music,transform.position, Quaternion.identity);
 		}
 		DontDestroyOnLoad(nhac);
 	}

@@ -21,7 +21,7 @@ public class show : MonoBehaviour {
     void Awake () {
         GameObject m =GameObject.FindGameObjectWithTag ("nhac");
         if(!m){
-            Instantiate (_nhac, transform.position, Quaternion.identity);
+            m=(GameObject)Instantiate (_nhac, transform.position, Quaternion.identity);
         }
         DontDestroyOnLoad (m);
     }
