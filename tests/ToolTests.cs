@@ -164,7 +164,7 @@ public class ToolTests : SceneTest {
 	/// Before the first rub the mask is reset each frame; rubs a second apart then fade it to the
 	/// given alphas and turn its collider off.
 	/// </summary>
-	void AssertRubs (string tool, GameObject mask, string sound, float[] alphas) {
+	void AssertRubs (GameObject mask, string sound, float[] alphas) {
 		mask.collider2D.enabled = false;
 		mask.GetComponent<SpriteRenderer> ().color.a = 0.3f;
 		Host.Step (0.1f);
@@ -172,7 +172,7 @@ public class ToolTests : SceneTest {
 		Assert.Equal (1, Alpha (mask));
 		foreach (float alpha in alphas) {
 			Assert.True (mask.collider2D.enabled);
-			Host.Contact (At (tool), mask);
+			Host.Contact (At ("tool"), mask);
 			if (sound != null) Assert.True (Played (sound));
 			Wait (1);
 			Assert.Equal (alpha, Alpha (mask), 3);
@@ -193,9 +193,9 @@ public class ToolTests : SceneTest {
 		return sent;
 	}
 
-	T Rub<T> (string tool = "tool") where T : MonoBehaviour {
+	T Rub<T> () where T : MonoBehaviour {
 		control = Body ();
-		T rub = At (tool).AddComponent<T> ();
+		T rub = At ("tool").AddComponent<T> ();
 		foreach (var (field, value) in new (string, object)[] { ("maskObj", At ("mask")), ("countCollision", 4), ("fromToFade", new Vector2 (1, 0)), ("intButton", 6), ("intMask", 2) }) {
 			typeof(T).GetField (field).SetValue (rub, value);
 		}
@@ -205,7 +205,7 @@ public class ToolTests : SceneTest {
 	[Fact]
 	public void MaskFadeSingleOnlySteps () {
 		Rub<MaskFadeSingle> ();
-		AssertRubs ("tool", At ("mask"), null, Four);
+		AssertRubs (At ("mask"), null, Four);
 		Assert.Equal (new[] { 0, 0 }, Sent ());
 	}
 
@@ -214,9 +214,9 @@ public class ToolTests : SceneTest {
 		MaskFadeDouble rub = Rub<MaskFadeDouble> ();
 		rub.maskObj1 = At ("mask1");
 		rub.countCollision1 = 2;
-		AssertRubs ("tool", At ("mask"), null, Four);
+		AssertRubs (At ("mask"), null, Four);
 		Assert.Equal (new[] { 6, 2 }, Sent ());
-		AssertRubs ("tool", At ("mask1"), null, new[] { 0.5f, 0 });
+		AssertRubs (At ("mask1"), null, new[] { 0.5f, 0 });
 		Assert.Equal (new[] { 0, 0 }, Sent ());
 	}
 
@@ -224,7 +224,7 @@ public class ToolTests : SceneTest {
 	public void MouseMaskCollisionRubsWithItsSound () {
 		Rub<Mouse_Mask_Collision> ();
 		At ("nhac_xoathuoc");
-		AssertRubs ("tool", At ("mask"), "nhac_xoathuoc", Four);
+		AssertRubs (At ("mask"), "nhac_xoathuoc", Four);
 		Assert.Equal (new[] { 6, 0 }, Sent ());
 	}
 
@@ -232,7 +232,7 @@ public class ToolTests : SceneTest {
 	public void KhanLauRubsWithItsSoundAndSendsTheMask () {
 		Rub<khan_lau> ();
 		At ("nhac_khanlau");
-		AssertRubs ("tool", At ("mask"), "nhac_khanlau", Four);
+		AssertRubs (At ("mask"), "nhac_khanlau", Four);
 		Assert.Equal (new[] { 6, 2 }, Sent ());
 	}
 
@@ -240,7 +240,7 @@ public class ToolTests : SceneTest {
 	public void XabongRubsWithItsSoundAndSendsTheMask () {
 		Rub<xabong> ();
 		At ("nhac_xoaxaphong");
-		AssertRubs ("tool", At ("mask"), "nhac_xoaxaphong", Four);
+		AssertRubs (At ("mask"), "nhac_xoaxaphong", Four);
 		Assert.Equal (new[] { 6, 2 }, Sent ());
 	}
 
