@@ -33,8 +33,9 @@ public class dao_chuacai : MonoBehaviour {
 		}
 
 		// When check reaches 4, the star is shown. The completion sound follows after 1 s, and the
-		// princess selection loads after 8 s.
+		// princess selection loads after 8 s. check is reset first so this runs once.
 		if (check == 4) {
+			check = 0;
 			GameObject go = GameObject.Find ("mario_ozawa").transform.FindChild ("bantay").transform.FindChild ("sao").gameObject;
 			go.gameObject.SetActive (true);
 						Invoke ("nhachoanthanh", 1f); 

@@ -154,7 +154,10 @@ public class ToolTests : SceneTest {
 		Wait (0.1f);
 		Assert.False (khung0.activeSelf || khung1.activeSelf);
 		Assert.True (Played ("nhac_hoanthanhbuoc"));
-		Wait (6.9f);
+		Wait (0.1f);
+		Assert.False (Played ("nhac_hoanthanhbuoc"));
+		Assert.Equal (0, dao_chuacai.check);
+		Wait (6.8f);
 		Assert.Equal ("", Application.loadedLevelName);
 		Wait (0.1f);
 		Assert.Equal ("select_princess", Application.loadedLevelName);
