@@ -19,8 +19,7 @@ public class click_btn : MonoBehaviour{
 	// Use this for initialization
 	void Start () {
 		
-		// Buttons and stages are looked up only in "select_princess"; in other scenes Update has
-		// no objects to use once a board flag is set.
+		// Buttons and stages are looked up only in "select_princess"; Update uses them only there.
 		if ((Application.loadedLevelName == "select_princess")) {
 			Choice1Button= GameObject.Find("1");
 			Choice2Button= GameObject .Find("2");
@@ -33,7 +32,7 @@ public class click_btn : MonoBehaviour{
 	
 	// Update is called once per frame
 	void Update () {
-	    
+	    if (Application.loadedLevelName != "select_princess") return;
 		// Re-applied every frame so the unlocked station stays clickable and animated after
 		// returning to this scene.
 		if(Board2Active){

@@ -127,6 +127,8 @@ public class dao_chuacai : MonoBehaviour {
 		}
 	}
 	void aa(){
+		// Leaving the hand, check starts again at 0 for the next visit.
+		check = 0;
 		Application.LoadLevel("select_princess");
 	}
 	void nhachoanthanh(){

@@ -17,6 +17,11 @@ public class MenuTests : SceneTest {
 		Assert.Equal ("", Application.loadedLevelName);
 		Wait (0.1f);
 		Assert.Equal ("select_nv", Application.loadedLevelName);
+		// A station finished earlier leaves a board flag set; this scene has no stations to update.
+		click_btn.Board2Active = true;
+		StringWriter printed = new StringWriter ();
+		TextWriter console = Console.Out;
+		Console.SetOut (printed);
 		for (int n = 1; n <= 4; n++) {
 			click_btn.Character1Chosen = click_btn.Character2Chosen = click_btn.Character3Chosen = click_btn.Character4Chosen = true;
 			At ("nhac_button");
@@ -30,6 +35,8 @@ public class MenuTests : SceneTest {
 			Assert.Equal ("select_princess", Application.loadedLevelName);
 			Application.loadedLevelName = "select_nv";
 		}
+		Console.SetOut (console);
+		Assert.DoesNotContain ("Exception", printed.ToString ());
 	}
 
 	static readonly string[] Stages = { "ban_spa/stage_1", "ban_chua_vt/stage_2", "ban_trang_diem/stage_3" };

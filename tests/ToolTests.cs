@@ -157,10 +157,18 @@ public class ToolTests : SceneTest {
 		Wait (0.1f);
 		Assert.False (Played ("nhac_hoanthanhbuoc"));
 		Assert.Equal (0, dao_chuacai.check);
-		Wait (6.8f);
+		// A finger counted after the finish is not carried into the next visit.
+		At ("mouse8/late").AddComponent<dao_chuacai> ().collisionName = "mouse8";
+		At ("hand/late", "mouse8");
+		Wait (0.1f);
+		Host.Contact (At ("mouse8/late"), At ("hand/late"));
+		Wait (2.2f);
+		Assert.Equal (1, dao_chuacai.check);
+		Wait (4.5f);
 		Assert.Equal ("", Application.loadedLevelName);
 		Wait (0.1f);
 		Assert.Equal ("select_princess", Application.loadedLevelName);
+		Assert.Equal (0, dao_chuacai.check);
 	}
 
 	/// <summary>
