@@ -32,7 +32,7 @@ public class click_btn : MonoBehaviour{
 	
 	// Update is called once per frame
 	void Update () {
-	    if (Application.loadedLevelName != "select_princess") return;
+		if (Application.loadedLevelName != "select_princess") return;
 		// Re-applied every frame so the unlocked station stays clickable and animated after
 		// returning to this scene.
 		if(Board2Active){
