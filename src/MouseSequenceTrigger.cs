@@ -206,30 +206,30 @@ public class MouseSequenceTrigger : MonoBehaviour
     {
         GameObject nhac = GameObject.Find("nhac_khau");
         nhac.audio.Play();
-        GameObject g = GameObject.Find("patient_character").transform.FindChild("bantay").FindChild("vl").transform.transform.FindChild("chikhau_vt2").transform.FindChild("1").gameObject;
+        GameObject g = GameObject.Find("patient_character").transform.FindChild("bantay").transform.FindChild("vl").transform.FindChild("chikhau_vt2").transform.FindChild("1").gameObject;
         g.gameObject.SetActive(true);
     }
     void a9()
     {
         GameObject nhac = GameObject.Find("nhac_khau");
         nhac.audio.Play();
-        GameObject g = GameObject.Find("patient_character").transform.FindChild("bantay").FindChild("vl").transform.transform.FindChild("chikhau_vt2").transform.FindChild("2").gameObject;
+        GameObject g = GameObject.Find("patient_character").transform.FindChild("bantay").transform.FindChild("vl").transform.FindChild("chikhau_vt2").transform.FindChild("2").gameObject;
         g.gameObject.SetActive(true);
     }
     void a10()
     {
         GameObject nhac = GameObject.Find("nhac_khau");
         nhac.audio.Play();
-        GameObject g = GameObject.Find("patient_character").transform.FindChild("bantay").FindChild("vl").transform.transform.FindChild("chikhau_vt2").transform.FindChild("3").gameObject;
+        GameObject g = GameObject.Find("patient_character").transform.FindChild("bantay").transform.FindChild("vl").transform.FindChild("chikhau_vt2").transform.FindChild("3").gameObject;
         g.gameObject.SetActive(true);
     }
     void a11()
     {
         GameObject nhac = GameObject.Find("nhac_khau");
         nhac.audio.Play();
-        GameObject g = GameObject.Find("patient_character").transform.FindChild("bantay").FindChild("vl").transform.transform.FindChild("chikhau_vt2").transform.FindChild("4").gameObject;
+        GameObject g = GameObject.Find("patient_character").transform.FindChild("bantay").transform.FindChild("vl").transform.FindChild("chikhau_vt2").transform.FindChild("4").gameObject;
         g.gameObject.SetActive(true);
-        GameObject g1 = GameObject.Find("patient_character").transform.FindChild("bantay").FindChild("vl").transform.transform.FindChild("vetthuong2").gameObject;
+        GameObject g1 = GameObject.Find("patient_character").transform.FindChild("bantay").transform.FindChild("vl").transform.FindChild("vetthuong2").gameObject;
         iTween.FadeTo(g1.gameObject, 0, 0.5f);
 
     }
