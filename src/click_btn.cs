@@ -20,7 +20,7 @@ public class click_btn : MonoBehaviour{
 	void Start () {
 		
 		// Buttons and stages are looked up only in "select_princess"; Update uses them only there.
-		if ((Application.loadedLevelName == "select_princess")) {
+		if (Application.loadedLevelName == "select_princess") {
 			Choice1Button= GameObject.Find("1");
 			Choice2Button= GameObject .Find("2");
 			Choice3Button = GameObject .Find("3");

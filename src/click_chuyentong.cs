@@ -17,7 +17,7 @@ public class click_chuyentong : MonoBehaviour {
 		 // shows.
 		 thay_tong.tennhan  = this.name;					
 		// Panels khung1 to khung3 share arrow "muiten1"; any other parent hides it.
-		if( (this.transform.parent).name == "khung1" ||  (this.transform.parent).name == "khung2" || (this.transform.parent).name == "khung3"){
+		if( this.transform.parent.name == "khung1" ||  this.transform.parent.name == "khung2" || this.transform.parent.name == "khung3"){
 		GameObject a= GameObject.Find("mario_ozawa").transform.FindChild("bantay").transform.FindChild("muiten1").gameObject;
 			a.gameObject.SetActive(true);
 			
@@ -27,14 +27,14 @@ public class click_chuyentong : MonoBehaviour {
 			}
 		// Each arrow is set on or off on every click, so only the hint for the current panel stays
 		// visible.
-		if( (this.transform.parent).name == "khung4"){
+		if( this.transform.parent.name == "khung4"){
 		GameObject a= GameObject.Find("mario_ozawa").transform.FindChild("bantay").transform.FindChild("muiten2").gameObject;
 			a.gameObject.SetActive(true);
 		}else {
 		GameObject a= GameObject.Find("mario_ozawa").transform.FindChild("bantay").transform.FindChild("muiten2").gameObject;
 			a.gameObject.SetActive(false);
 			}
-		if( (this.transform.parent).name == "khung5"){
+		if( this.transform.parent.name == "khung5"){
 		GameObject a= GameObject.Find("mario_ozawa").transform.FindChild("bantay").transform.FindChild("muiten3").gameObject;
 			a.gameObject.SetActive(true);
 			

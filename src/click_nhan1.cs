@@ -22,21 +22,21 @@ public class click_nhan1 : MonoBehaviour {
 		// Only the child of "kaka" whose name matches is shown and moved to the fixed spot; all
 		// others are hidden.
 		foreach (Transform ban in kaka.transform){
-			if(this.name==(ban.name)){
-				(ban).gameObject.SetActive(true);
-				(ban).transform.localPosition = new Vector3(2.33f,2.33f,0);
+			if(this.name==ban.name){
+				ban.gameObject.SetActive(true);
+				ban.transform.localPosition = new Vector3(2.33f,2.33f,0);
 		GameObject btn2= GameObject  .Find("btn6");					
 		foreach (Transform con in btn2.transform){
 		// In "btn6" the button for the ring now worn is hidden and the rest are shown, so the worn
 		// ring cannot be picked again.
-		if((con).name == ban.name ){
-			(con).gameObject.SetActive(false);
+		if(con.name == ban.name ){
+			con.gameObject.SetActive(false);
 		}else {
-			(con).gameObject.SetActive(true);
+			con.gameObject.SetActive(true);
 			}
 		}
 				}else{
-					(ban).gameObject.SetActive(false);
+					ban.gameObject.SetActive(false);
 			}
 		
 		
