@@ -47,10 +47,10 @@ public class MouseHoleTrigger : MonoBehaviour {
 			Invoke("a1",0.1f);
 			// Each placement clears intMuiten on the shared control.
 			control.intMuiten = 0;
-			GameObject mouse801 = GameObject.Find("mario_ozawa").transform.FindChild("bantay").transform.FindChild("mouse800").transform.FindChild("dinh").gameObject;
-			mouse801.gameObject.SetActive(false);
-			GameObject Gai4 = GameObject.Find("dia_gai").transform.FindChild("gai1").gameObject;
-			Gai4.gameObject.SetActive(true);
+			GameObject dinh = GameObject.Find("mario_ozawa").transform.FindChild("bantay").transform.FindChild("mouse800").transform.FindChild("dinh").gameObject;
+			dinh.gameObject.SetActive(false);
+			GameObject gai = GameObject.Find("dia_gai").transform.FindChild("gai1").gameObject;
+			gai.gameObject.SetActive(true);
 		}
 		if(other.gameObject.name == "aa81"){
 			check++;
@@ -60,10 +60,10 @@ public class MouseHoleTrigger : MonoBehaviour {
 			this.other = other;
 			Invoke("a2",0.1f);
 			control.intMuiten = 0;
-			GameObject mouse811 = GameObject.Find("mario_ozawa").transform.FindChild("bantay").transform.FindChild("mouse810").transform.FindChild("dinh").gameObject;
-			mouse811.gameObject.SetActive(false);
-			GameObject Gai4 = GameObject.Find("dia_gai").transform.FindChild("gai2").gameObject;
-			Gai4.gameObject.SetActive(true);
+			GameObject dinh = GameObject.Find("mario_ozawa").transform.FindChild("bantay").transform.FindChild("mouse810").transform.FindChild("dinh").gameObject;
+			dinh.gameObject.SetActive(false);
+			GameObject gai = GameObject.Find("dia_gai").transform.FindChild("gai2").gameObject;
+			gai.gameObject.SetActive(true);
 		}
 		if(other.gameObject.name == "aa82"){
 			check++;
@@ -73,10 +73,10 @@ public class MouseHoleTrigger : MonoBehaviour {
 			this.other = other;
 			Invoke("a3",0.1f);
 			control.intMuiten = 0;
-			GameObject mouse821 = GameObject.Find("mario_ozawa").transform.FindChild("bantay").transform.FindChild("mouse820").transform.FindChild("dinh").gameObject;
-			mouse821.gameObject.SetActive(false);
-			GameObject Gai4 = GameObject.Find("dia_gai").transform.FindChild("gai3").gameObject;
-			Gai4.gameObject.SetActive(true);
+			GameObject dinh = GameObject.Find("mario_ozawa").transform.FindChild("bantay").transform.FindChild("mouse820").transform.FindChild("dinh").gameObject;
+			dinh.gameObject.SetActive(false);
+			GameObject gai = GameObject.Find("dia_gai").transform.FindChild("gai3").gameObject;
+			gai.gameObject.SetActive(true);
 		}
 		if(other.gameObject.name == "aa83"){
 			check++;
@@ -86,10 +86,10 @@ public class MouseHoleTrigger : MonoBehaviour {
 			this.other = other;
 			Invoke("a4",0.1f);
 			control.intMuiten = 0;
-			GameObject mouse831 = GameObject.Find("mario_ozawa").transform.FindChild("bantay").transform.FindChild("mouse830").transform.FindChild("dinh").gameObject;
-			mouse831.gameObject.SetActive(false);
-			GameObject Gai4 = GameObject.Find("dia_gai").transform.FindChild("gai4").gameObject;
-			Gai4.gameObject.SetActive(true);
+			GameObject dinh = GameObject.Find("mario_ozawa").transform.FindChild("bantay").transform.FindChild("mouse830").transform.FindChild("dinh").gameObject;
+			dinh.gameObject.SetActive(false);
+			GameObject gai = GameObject.Find("dia_gai").transform.FindChild("gai4").gameObject;
+			gai.gameObject.SetActive(true);
 		}
 		if(other.gameObject.name == "aa84"){
 			check++;
@@ -99,10 +99,10 @@ public class MouseHoleTrigger : MonoBehaviour {
 			this.other = other;
 			Invoke("a5",0.1f);
 			control.intMuiten = 0;
-			GameObject mouse841 = GameObject.Find("mario_ozawa").transform.FindChild("bantay").transform.FindChild("mouse840").transform.FindChild("dinh").gameObject;
-			mouse841.gameObject.SetActive(false);
-			GameObject Gai4 = GameObject.Find("dia_gai").transform.FindChild("gai5").gameObject;
-			Gai4.gameObject.SetActive(true);
+			GameObject dinh = GameObject.Find("mario_ozawa").transform.FindChild("bantay").transform.FindChild("mouse840").transform.FindChild("dinh").gameObject;
+			dinh.gameObject.SetActive(false);
+			GameObject gai = GameObject.Find("dia_gai").transform.FindChild("gai5").gameObject;
+			gai.gameObject.SetActive(true);
 		}
 		if(other.gameObject.name == "aa85"){
 			check++;
@@ -112,10 +112,10 @@ public class MouseHoleTrigger : MonoBehaviour {
 			this.other = other;
 			Invoke("a6",0.1f);
 			control.intMuiten = 0;
-			GameObject mouse851 = GameObject.Find("mario_ozawa").transform.FindChild("bantay").transform.FindChild("mouse850").transform.FindChild("dinh").gameObject;
-			mouse851.gameObject.SetActive(false);
-			GameObject Gai4 = GameObject.Find("dia_gai").transform.FindChild("gai6").gameObject;
-			Gai4.gameObject.SetActive(true);
+			GameObject dinh = GameObject.Find("mario_ozawa").transform.FindChild("bantay").transform.FindChild("mouse850").transform.FindChild("dinh").gameObject;
+			dinh.gameObject.SetActive(false);
+			GameObject gai = GameObject.Find("dia_gai").transform.FindChild("gai6").gameObject;
+			gai.gameObject.SetActive(true);
 		}
 		if(other.gameObject.name == "aa86"){
 			check++;
@@ -125,10 +125,10 @@ public class MouseHoleTrigger : MonoBehaviour {
 			this.other = other;
 			Invoke("a7",0.1f);
 			control.intMuiten = 0;
-			GameObject mouse861 = GameObject.Find("mario_ozawa").transform.FindChild("bantay").transform.FindChild("mouse860").transform.FindChild("dinh").gameObject;
-			mouse861.gameObject.SetActive(false);
-			GameObject Gai4 = GameObject.Find("dia_gai").transform.FindChild("gai7").gameObject;
-			Gai4.gameObject.SetActive(true);
+			GameObject dinh = GameObject.Find("mario_ozawa").transform.FindChild("bantay").transform.FindChild("mouse860").transform.FindChild("dinh").gameObject;
+			dinh.gameObject.SetActive(false);
+			GameObject gai = GameObject.Find("dia_gai").transform.FindChild("gai7").gameObject;
+			gai.gameObject.SetActive(true);
 		}
 		if(other.gameObject.name == "aa87"){
 			check++;
@@ -138,10 +138,10 @@ public class MouseHoleTrigger : MonoBehaviour {
 			this.other = other;
 			Invoke("a8",0.1f);
 			control.intMuiten = 0;
-			GameObject mouse871 = GameObject.Find("mario_ozawa").transform.FindChild("bantay").transform.FindChild("mouse870").transform.FindChild("dinh").gameObject;
-			mouse871.gameObject.SetActive(false);
-			GameObject Gai4 = GameObject.Find("dia_gai").transform.FindChild("gai8").gameObject;
-			Gai4.gameObject.SetActive(true);
+			GameObject dinh = GameObject.Find("mario_ozawa").transform.FindChild("bantay").transform.FindChild("mouse870").transform.FindChild("dinh").gameObject;
+			dinh.gameObject.SetActive(false);
+			GameObject gai = GameObject.Find("dia_gai").transform.FindChild("gai8").gameObject;
+			gai.gameObject.SetActive(true);
 		}
 		// check stays at 8 after the last pin, and any later trigger entry would pass this test
 		// again. The flag makes sure ka is scheduled only once.
@@ -156,8 +156,8 @@ public class MouseHoleTrigger : MonoBehaviour {
 	/// hid its "dinh" child right away. It then moves mouse8 to the pin's spot.
 	/// </summary>
 	void a1(){
-		GameObject mouse801 = GameObject.Find("mario_ozawa").transform.FindChild("bantay").transform.FindChild("mouse800").gameObject;
-		mouse801.gameObject.SetActive(false);
+		GameObject mouse = GameObject.Find("mario_ozawa").transform.FindChild("bantay").transform.FindChild("mouse800").gameObject;
+		mouse.gameObject.SetActive(false);
 		// This is set to 8 after each placement. It is cleared to 0 only in ka.
 		control.intMouse = 8;
 		// The pin's grandparent pose is used as the target spot, so the marker takes its local
@@ -166,50 +166,50 @@ public class MouseHoleTrigger : MonoBehaviour {
 		mouse8.transform.localPosition = other.transform.parent.parent.localPosition ;
 	}
 	void a2(){
-		GameObject mouse801 = GameObject.Find("mario_ozawa").transform.FindChild("bantay").transform.FindChild("mouse810").gameObject;
-		mouse801.gameObject.SetActive(false);
+		GameObject mouse = GameObject.Find("mario_ozawa").transform.FindChild("bantay").transform.FindChild("mouse810").gameObject;
+		mouse.gameObject.SetActive(false);
 		control.intMouse = 8;
 		mouse8.transform.localRotation = other.transform.parent.parent.localRotation ;
 		mouse8.transform.localPosition = other.transform.parent.parent.localPosition ;
 	}
 	void a3(){
-		GameObject mouse801 = GameObject.Find("mario_ozawa").transform.FindChild("bantay").transform.FindChild("mouse820").gameObject;
-		mouse801.gameObject.SetActive(false);
+		GameObject mouse = GameObject.Find("mario_ozawa").transform.FindChild("bantay").transform.FindChild("mouse820").gameObject;
+		mouse.gameObject.SetActive(false);
 		control.intMouse = 8;
 		mouse8.transform.localRotation = other.transform.parent.parent.localRotation ;
 		mouse8.transform.localPosition = other.transform.parent.parent.localPosition ;
 	}
 	void a4(){
-		GameObject mouse801 = GameObject.Find("mario_ozawa").transform.FindChild("bantay").transform.FindChild("mouse830").gameObject;
-		mouse801.gameObject.SetActive(false);
+		GameObject mouse = GameObject.Find("mario_ozawa").transform.FindChild("bantay").transform.FindChild("mouse830").gameObject;
+		mouse.gameObject.SetActive(false);
 		control.intMouse = 8;
 		mouse8.transform.localRotation = other.transform.parent.parent.localRotation ;
 		mouse8.transform.localPosition = other.transform.parent.parent.localPosition ;
 	}
 	void a5(){
-		GameObject mouse801 = GameObject.Find("mario_ozawa").transform.FindChild("bantay").transform.FindChild("mouse840").gameObject;
-		mouse801.gameObject.SetActive(false);
+		GameObject mouse = GameObject.Find("mario_ozawa").transform.FindChild("bantay").transform.FindChild("mouse840").gameObject;
+		mouse.gameObject.SetActive(false);
 		control.intMouse = 8;
 		mouse8.transform.localRotation = other.transform.parent.parent.localRotation ;
 		mouse8.transform.localPosition = other.transform.parent.parent.localPosition ;
 	}
 	void a6(){
-		GameObject mouse801 = GameObject.Find("mario_ozawa").transform.FindChild("bantay").transform.FindChild("mouse850").gameObject;
-		mouse801.gameObject.SetActive(false);
+		GameObject mouse = GameObject.Find("mario_ozawa").transform.FindChild("bantay").transform.FindChild("mouse850").gameObject;
+		mouse.gameObject.SetActive(false);
 		control.intMouse = 8;
 		mouse8.transform.localRotation = other.transform.parent.parent.localRotation ;
 		mouse8.transform.localPosition = other.transform.parent.parent.localPosition ;
 	}
 	void a7(){
-		GameObject mouse801 = GameObject.Find("mario_ozawa").transform.FindChild("bantay").transform.FindChild("mouse860").gameObject;
-		mouse801.gameObject.SetActive(false);
+		GameObject mouse = GameObject.Find("mario_ozawa").transform.FindChild("bantay").transform.FindChild("mouse860").gameObject;
+		mouse.gameObject.SetActive(false);
 		control.intMouse = 8;
 		mouse8.transform.localRotation = other.transform.parent.parent.localRotation ;
 		mouse8.transform.localPosition = other.transform.parent.parent.localPosition ;
 	}
 	void a8(){
-		GameObject mouse801 = GameObject.Find("mario_ozawa").transform.FindChild("bantay").transform.FindChild("mouse870").gameObject;
-		mouse801.gameObject.SetActive(false);
+		GameObject mouse = GameObject.Find("mario_ozawa").transform.FindChild("bantay").transform.FindChild("mouse870").gameObject;
+		mouse.gameObject.SetActive(false);
 		control.intMouse = 8;
 		mouse8.transform.localRotation = other.transform.parent.parent.localRotation ;
 		mouse8.transform.localPosition = other.transform.parent.parent.localPosition ;
@@ -220,8 +220,8 @@ public class MouseHoleTrigger : MonoBehaviour {
 		control.intMouse = 0;
 		control.intButton = 9;
 		control.intImage = 9;
-		GameObject bg_anr = GameObject.Find("dia_gai");
+		GameObject diagai = GameObject.Find("dia_gai");
 		// Fades the spiked board to alpha 0 over 1 second.
-		iTween.FadeTo(bg_anr.gameObject,0f,1f);
+		iTween.FadeTo(diagai.gameObject,0f,1f);
 	}
 }

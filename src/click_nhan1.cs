@@ -25,8 +25,8 @@ public class click_nhan1 : MonoBehaviour {
 			if(this.name==ban.name){
 				ban.gameObject.SetActive(true);
 				ban.transform.localPosition = new Vector3(2.33f,2.33f,0);
-		GameObject btn2= GameObject  .Find("btn6");					
-		foreach (Transform con in btn2.transform){
+		GameObject btn6= GameObject  .Find("btn6");					
+		foreach (Transform con in btn6.transform){
 		// In "btn6" the button for the ring now worn is hidden and the rest are shown, so the worn
 		// ring cannot be picked again.
 		if(con.name == ban.name ){
