@@ -40,9 +40,9 @@ public class Button_Enable : MonoBehaviour {
 			bangvt.collider2D.enabled=true;
 		}
 		if(name=="btn4444"){
-			GameObject bangvet=GameObject.Find("vetban");
+			GameObject vetban=GameObject.Find("vetban");
 			// Turns on the collider of every direct child of vetban so each one can be rubbed.
-			foreach (Transform bv in bangvet.transform){
+			foreach (Transform bv in vetban.transform){
 				bv.collider2D.enabled=true;
 			}
 			}

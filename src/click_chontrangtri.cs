@@ -14,8 +14,8 @@ public class click_chontrangtri : MonoBehaviour {
 	}
 	void OnMouseDown () {
 		if(name =="icon_chonnhan"){
-			GameObject nhacnen = GameObject.Find ("nhac_button");
-				nhacnen.audio.Play ();
+			GameObject nhac = GameObject.Find ("nhac_button");
+				nhac.audio.Play ();
 			// The chosen panel is shown and the icon panel "khung0" hidden, so only one set of
 			// choices is on screen.
 			GameObject a = GameObject .Find("khung").transform.FindChild("khung4").gameObject  ;
@@ -28,8 +28,8 @@ public class click_chontrangtri : MonoBehaviour {
 				c.gameObject.SetActive(true);
 		}
 			if(name =="icon_chonvt"){
-			GameObject nhacnen = GameObject.Find("nhac_button");
-				nhacnen.audio.Play ();
+			GameObject nhac = GameObject.Find("nhac_button");
+				nhac.audio.Play ();
 				GameObject a = GameObject .Find("khung").transform.FindChild("khung5").gameObject ;
 				a.SetActive(true);
 				GameObject b = GameObject .Find("khung").transform.FindChild("khung0").gameObject;
@@ -38,8 +38,8 @@ public class click_chontrangtri : MonoBehaviour {
 				c.gameObject.SetActive(true);
 			}
 			if(name =="icon_chonmaumong"){
-			GameObject nhacnen = GameObject .Find("nhac_button");
-				nhacnen.audio.Play ();
+			GameObject nhac = GameObject .Find("nhac_button");
+				nhac.audio.Play ();
 			GameObject a = GameObject.Find("khung").transform.FindChild("khung2").gameObject ;
 			a.SetActive(true);
 			GameObject b = GameObject .Find("khung").transform.FindChild("khung0").gameObject ;
@@ -48,8 +48,8 @@ public class click_chontrangtri : MonoBehaviour {
 				c.gameObject.SetActive(true);
 			}
 			if(name =="icon_chonhoavan"){
-			GameObject nhacnen = GameObject .Find("nhac_button");
-				nhacnen.audio.Play ();
+			GameObject nhac = GameObject .Find("nhac_button");
+				nhac.audio.Play ();
 			GameObject a =GameObject .Find("khung").transform.FindChild("khung3").gameObject ;
 			a.SetActive(true);
 			GameObject b =GameObject.Find("khung").transform.FindChild("khung0").gameObject  ;
@@ -58,8 +58,8 @@ public class click_chontrangtri : MonoBehaviour {
 				c.gameObject.SetActive(true);
 			}
 			if(name =="icon_chonchuyenmau"){
-			GameObject nhacnen = GameObject .Find("nhac_button");
-				nhacnen.audio.Play ();
+			GameObject nhac = GameObject .Find("nhac_button");
+				nhac.audio.Play ();
 			GameObject a =GameObject .Find("khung").transform.FindChild("khung1").gameObject  ;
 			a.SetActive(true);
 			GameObject b = GameObject .Find("khung").transform.FindChild("khung0").gameObject  ;
@@ -70,8 +70,8 @@ public class click_chontrangtri : MonoBehaviour {
 			// Close buttons "nut_tatN" undo the open step for panel "khungN": panel off, "khung0"
 			// back on, collider off.
 			if(name=="nut_tat1"){
-			GameObject nhacnen = GameObject .Find("nhac_button");
-				nhacnen.audio.Play ();
+			GameObject nhac = GameObject .Find("nhac_button");
+				nhac.audio.Play ();
 			GameObject a = GameObject .Find("khung").transform.FindChild("khung1").gameObject ;
 			a.SetActive(false);
 			GameObject b = GameObject .Find ("khung").transform.FindChild("khung0").gameObject ;
@@ -84,8 +84,8 @@ public class click_chontrangtri : MonoBehaviour {
 				
 			}
         if(name=="nut_tat2"){
-			GameObject nhacnen = GameObject.Find("nhac_button");
-				nhacnen.audio.Play ();
+			GameObject nhac = GameObject.Find("nhac_button");
+				nhac.audio.Play ();
 			GameObject a = GameObject .Find("khung").transform.FindChild("khung2").gameObject  ;
 			a.SetActive(false);
 			GameObject b = GameObject.Find("khung").transform.FindChild("khung0").gameObject  ;
@@ -98,8 +98,8 @@ public class click_chontrangtri : MonoBehaviour {
 			
 			}
 			if(name=="nut_tat3"){
-			GameObject nhacnen = GameObject .Find("nhac_button");
-				nhacnen.audio.Play ();
+			GameObject nhac = GameObject .Find("nhac_button");
+				nhac.audio.Play ();
 			GameObject a = GameObject.Find("khung").transform.FindChild("khung3").gameObject  ;
 			a.SetActive(false);
 			GameObject b = GameObject .Find ("khung").transform.FindChild("khung0").gameObject  ;
@@ -110,8 +110,8 @@ public class click_chontrangtri : MonoBehaviour {
 				d.gameObject.SetActive(false);
 			}
 			if(name=="nut_tat4"){
-			GameObject nhacnen = GameObject.Find("nhac_button");
-				nhacnen.audio.Play ();
+			GameObject nhac = GameObject.Find("nhac_button");
+				nhac.audio.Play ();
 			GameObject a = GameObject .Find("khung").transform.FindChild("khung4").gameObject  ;
 			a.SetActive(false);
 			GameObject b = GameObject .Find ("khung").transform.FindChild("khung0").gameObject;
@@ -123,8 +123,8 @@ public class click_chontrangtri : MonoBehaviour {
 				d.gameObject.SetActive(false);
 			}
 			if(name=="nut_tat5"){
-			GameObject nhacnen = GameObject .Find("nhac_button");
-				nhacnen.audio.Play ();
+			GameObject nhac = GameObject .Find("nhac_button");
+				nhac.audio.Play ();
 			GameObject a = GameObject .Find("khung").transform.FindChild("khung5").gameObject ;
 			a.SetActive(false);
 			GameObject b = GameObject .Find ("khung").transform.FindChild("khung0").gameObject  ;

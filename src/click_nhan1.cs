@@ -16,8 +16,8 @@ public class click_nhan1 : MonoBehaviour {
 	// The clicked object's name is stored as the selected ring; children of "kaka" and "btn6" are
 	// matched by that same name.
 	thaynhan.tenIgo =  this.name;
-	GameObject nhacnen = GameObject.Find ("nhac_button");
-	nhacnen.audio.Play ();
+	GameObject nhac = GameObject.Find ("nhac_button");
+	nhac.audio.Play ();
 	GameObject kaka= GameObject  .Find("kaka");
 		// Only the child of "kaka" whose name matches is shown and moved to the fixed spot; all
 		// others are hidden.
