@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Jobs 15 to 27: menus, decoration, music, the finale and the screen helpers.
+/// Menus, decoration, music, the finale and the screen helpers.
 /// </summary>
 public class MenuTests : SceneTest {
 	[Fact]

@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Jobs 1 to 6: the step display, the tool buttons and the timed sequences on the hand.
+/// The step display, the tool buttons and the timed sequences on the hand.
 /// </summary>
 public class StationTests : SceneTest {
 	[Fact]

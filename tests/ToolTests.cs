@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Jobs 7 to 14: the tools that take spots one a second, the rub fades, the magnifier and the rings.
+/// The tools that take spots one a second, the rub fades, the magnifier and the rings.
 /// </summary>
 public class ToolTests : SceneTest {
 	Spa_Control control;
